@@ -14,7 +14,8 @@ namespace Project09_Votes
         /// </summary>
         public int nomore30coor = 0, more30coor = 0;
         /// <summary>
-        /// Point buffers for the two charts, filled by index up to the matching counter.
+        /// Point buffers for the two charts, filled by index up to the matching counter
+        /// or to the end of the array, whichever comes first.
         /// </summary>
         double[] N30coordinates = new double[1000], M30coordinates = new double[1000];
         public MainWindow()
@@ -77,10 +78,10 @@ namespace Project09_Votes
                 (yeschoicecheck.IsChecked == true || nochoicecheck.IsChecked == true))
             {
                 //добавление данных в график №1 (возраст не больше 30)
-                for (int i = 0; i <= nomore30coor; i++)
+                for (int i = 0; i <= nomore30coor && i < N30coordinates.Length; i++)
                 {
                     // X and Y both get the index, so the chart is a diagonal line whose length is
-                    // the group count, e.g. a count of 2 fills points (0,0), (1,1), (2,2).
+                    // the group count, at most 999; a count of 2 fills points (0,0), (1,1), (2,2).
                     N30coordinates[i] = i;
                 }
                 // The whole 1000-element array is passed, so entries past the count stay at their
@@ -89,7 +90,7 @@ namespace Project09_Votes
                 Nomore30.Refresh();
 
                 //добавление данных в график №2 (возраст больше 30)
-                for (int i = 0; i <= more30coor; i++)
+                for (int i = 0; i <= more30coor && i < M30coordinates.Length; i++)
                 {
                     M30coordinates[i] = i;
                 }
