@@ -52,13 +52,13 @@ namespace Project09_Votes
                 questions.Visibility = Visibility.Visible;
                 // The fields are cleared only after the age is counted, so the next respondent
                 // starts with a blank form.
-                this.ageline.Clear();
-                this.malecheck.IsChecked = false;
-                this.femalecheck.IsChecked = false;
-                this.selocheck.IsChecked = false;
-                this.citycheck.IsChecked = false;
-                this.dontworkcheck.IsChecked = false;
-                this.workcheck.IsChecked = false;
+                ageline.Clear();
+                malecheck.IsChecked = false;
+                femalecheck.IsChecked = false;
+                selocheck.IsChecked = false;
+                citycheck.IsChecked = false;
+                dontworkcheck.IsChecked = false;
+                workcheck.IsChecked = false;
             }
             else
             {
