@@ -189,7 +189,7 @@ namespace Project09_Votes
                 choicecheck.IsChecked = false;
             else choicecheck.IsChecked = true;
         }
-         
+
         private void yeslivecheck_Checked(object sender, RoutedEventArgs e) //условия для чекбоксов отметок второй причины голосования
         {
             if (yeslivecheck.IsChecked == true)
@@ -207,8 +207,8 @@ namespace Project09_Votes
         private void gamecheck_Checked(object sender, RoutedEventArgs e)    //условия для чекбоксов отметок третьей причины голосования
         {
             // The third question has three options; ticking any one clears the other two.
-            if (gamecheck.IsChecked == true)            
-                {
+            if (gamecheck.IsChecked == true)
+            {
                 realcheck.IsChecked = false;
                 dreamcheck.IsChecked = false;
             }
